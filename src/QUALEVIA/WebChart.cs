@@ -593,9 +593,8 @@ namespace QUALEVIA
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = dt.Rows[i];
-                    // Zero-valued rows are skipped for drawing. sweepAngle still holds the
-                    // previous row's value, so startAngle advances by that stale sweep when a zero
-                    // row follows a non-zero one.
+                    // Zero-valued rows are skipped for drawing, and startAngle advances only past
+                    // a drawn slice, so the next slice starts where the previous one ended.
                     if (dr[1].ToString() != "0")
                     {
                         sweepAngle = Convert.ToSingle(dr[1]) / fSum * 360;
@@ -604,8 +603,8 @@ namespace QUALEVIA
                         // outline, so the black boundary line drawn just before stays visible at
                         // the slice's start edge.
                         g.FillPie(Colors[i] as SolidBrush, r, startAngle + 0.1f, sweepAngle - 0.1f);
+                        startAngle += sweepAngle;
                     }
-                    startAngle += sweepAngle;
                 }
                 // The angles are reset so the second pass, which draws labels and legend, walks
                 // the slices with the same angles as the drawing pass.
@@ -627,8 +626,8 @@ namespace QUALEVIA
                         // throws ArgumentOutOfRangeException. The same index keeps the legend
                         // swatch matched to its slice.
                         drawLine(new SolidBrush(Color.Black), i, Colors[i] as SolidBrush, dr[1].ToString() + "(" + dr[0].ToString() + ")：占" + strResult);
+                        startAngle += sweepAngle;
                     }
-                    startAngle += sweepAngle;
                 }
                 drawResult(false, Title);
                 return;
@@ -808,6 +807,70 @@ namespace QUALEVIA
                 strUnitNum = "0." + strUnitNum;
             }
             return Convert.ToSingle(strUnitNum);
+        }
+        #endregion
+
+        #region 折线图
+        private void drawLine()
+        {
+            image = new Bitmap(iWidth, iHeight);
+            g = Graphics.FromImage(image);
+            g.Clear(BackColor);
+
+            ArrayList Colors = new ArrayList();
+            Colors = getLineColor();
+            DataTable dt = new DataTable();
+            dt = (DataTable)this.dtCart;
+
+            // Row 0 is read without a count check, as in drawBar, so an empty table throws here.
+            float fMaxNum = Convert.ToSingle(dt.Rows[0][1]);//Y轴所对应最大值
+            foreach (DataRow dr in dt.Rows)
+            {
+                fMaxNum = Math.Max(fMaxNum, Convert.ToSingle(dr[1]));
+            }
+
+            // The Y scale steps by getUnitNum of the maximum's integer digits, up to the first
+            // step at or above the maximum. That top step stands at AccountY and the X axis at
+            // iHeight - UnitY. With the defaults and a maximum of 60: 6 steps of 10, 320 / 60 px
+            // per unit.
+            float fUnitNum = getUnitNum(((long)fMaxNum).ToString().Length, fMaxNum);
+            int iUnitCount = 1;
+            while (iUnitCount * fUnitNum < fMaxNum)
+            {
+                iUnitCount++;
+            }
+            float fCellHeight = (iHeight - UnitY - AccountY) / (iUnitCount * fUnitNum);
+
+            Font drawFont = new Font("宋体", (int)AccountFontSize);
+            StringFormat sfUnit = new StringFormat();
+            sfUnit.Alignment = StringAlignment.Far;
+            sfUnit.LineAlignment = StringAlignment.Center;
+            StringFormat sfName = new StringFormat();
+            sfName.Alignment = StringAlignment.Center;
+
+            //坐标轴，刻度说明在 Y 轴左边 UnitX 宽的区域里
+            g.DrawLine(Pens.Black, UnitX, AccountY, UnitX, iHeight - UnitY);
+            g.DrawLine(Pens.Black, UnitX, iHeight - UnitY, iWidth, iHeight - UnitY);
+            for (int i = 0; i <= iUnitCount; i++)
+            {
+                g.DrawString((i * fUnitNum).ToString(), drawFont, Brushes.Black, new PointF(UnitX - 2, iHeight - UnitY - i * fUnitNum * fCellHeight), sfUnit);
+            }
+
+            // Point i stands at UnitX + LineX + i * PointDistance, with its row name under it in
+            // the UnitY band. The segment from point i - 1 to point i uses row i - 1's color.
+            PointF[] points = new PointF[dt.Rows.Count];
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                points[i] = new PointF(UnitX + LineX + i * PointDistance, iHeight - UnitY - Convert.ToSingle(dt.Rows[i][1]) * fCellHeight);
+                g.DrawString(dt.Rows[i][0].ToString(), drawFont, Brushes.Black, new PointF(points[i].X, iHeight - UnitY + 5), sfName);
+                if (i > 0)
+                {
+                    g.DrawLine(new Pen((Color)Colors[i - 1], 2), points[i - 1], points[i]);
+                }
+            }
+
+            g.DrawString("单位：" + Unit, drawFont, Brushes.Black, new Point(UnitX, iAccountY - 18));
+            drawResult(false, Title);
         }
         #endregion
 

@@ -452,8 +452,9 @@ namespace QUALEVIA
             if (File.Exists(strPhisycalAPPpath+strImageUrl)==true)
             {
                 string myHtmlString="";
-                // The src value is not quoted, so a path containing spaces breaks the attribute.
-                myHtmlString+="<img src="+Page.Request.ApplicationPath + strImageUrl+" border=0>";
+                // The src value is quoted, so a path containing spaces stays whole. At the site
+                // root ApplicationPath is "/", and its trailing slash is dropped before the URL.
+                myHtmlString+="<img src=\""+Page.Request.ApplicationPath.TrimEnd('/') + strImageUrl+"\" border=0>";
                 output.Write(myHtmlString);
             }
         }
@@ -480,33 +481,29 @@ namespace QUALEVIA
 
         public override void DataBind()
         {
-            if (Width.ToString() != "")
+            if (Width.ToString().EndsWith("px"))
             {
-                // Width's text form ends in "px" for pixel units. Any other unit, such as a
-                // percentage, leaves text that Convert.ToInt32 cannot parse, and this line sits
-                // outside the try.
+                // Width's text form ends in "px" for pixel units. An unset width or any other
+                // unit, such as a percentage, keeps the default size.
                 iWidth=Convert.ToInt32(Width.ToString().Replace("px", ""));
             }
-            if (Height.ToString() != "") 
+            if (Height.ToString().EndsWith("px")) 
             {
                 iHeight=Convert.ToInt32(Height.ToString().Replace("px", ""));
             }
             try
             {
-                // Each draw method creates image and g. The finally block disposes both, so a mode
-                // that throws before creating them leaves null references there and the dispose
-                // calls throw too.
+                // Each draw method creates image and g. The finally block disposes those that
+                // were created.
                 switch (ChartMode)
                 {
                     case _chartMode.pie: drawPie();break;
                     case _chartMode.bar: drawBar();break;
                     case _chartMode.line: drawLine();break;
                 }
-                // The random 3-digit suffix and the second-resolution timestamp make up the file
-                // name. Two charts in the same second can still pick the same suffix, and
-                // File.Create then overwrites the earlier file.
-                Random rnd = new Random();
-                int tmpNum = rnd.Next(100, 999);
+                // A GUID after the second-resolution timestamp makes up the file name, so two
+                // charts saved in the same second never share a file.
+                string tmpNum = Guid.NewGuid().ToString("N");
                     
                 //webpage path of the running application
                 string strPhisycalAPPpath = Page.Request.MapPath(Page.Request.ApplicationPath);
@@ -548,8 +545,12 @@ namespace QUALEVIA
                 if (fsImage != null) {
                 fsImage.Close();
                 }
+                if (image != null) {
                 image.Dispose();
+                }
+                if (g != null) {
                 g.Dispose();
+                }
             }
         }
 
@@ -736,8 +737,13 @@ namespace QUALEVIA
             DataTable dt = new DataTable();
             dt = (DataTable)this.dtCart;
 
-            // Row 0 is read without a count check, so an empty table throws here. The maximum
-            // value becomes the top of the bar scale.
+            // An empty table shows the no-data message. The maximum value becomes the top of the
+            // bar scale.
+            if (dt.Rows.Count == 0)
+            {
+                drawResult(true, "");
+                return;
+            }
             float fMaxNum = Convert.ToSingle(dt.Rows[0][1]);//X轴所对应最大值
             for (int i = 1; i < dt.Rows.Count; i++)
             {
@@ -756,8 +762,7 @@ namespace QUALEVIA
                 g.DrawRectangle(Pens.Black, ptAccountRect.X, ptAccountRect.Y - 5, BlockWidth, BlockHeight);
                 g.FillRectangle(Colors[i] as SolidBrush, ptAccountRect.X, ptAccountRect.Y - 5, BlockWidth, BlockHeight);
                 g.DrawString(dt.Rows[i][0].ToString(), new Font("宋体", (int)AccountFontSize), Brushes.Black, ptAccountString);
-                // Legend rows step by sizeChange * 15 px. At fonts below 9 that is 0, and all
-                // entries overlap.
+                // Legend rows step by sizeChange * 15 px, 15 px at font size 9.
                 ptAccountRect.Y += (int)(sizeChange(AccountFontSize) * 15);
                 ptAccountString.Y += (int)(sizeChange(AccountFontSize) * 15);
             }
@@ -822,7 +827,12 @@ namespace QUALEVIA
             DataTable dt = new DataTable();
             dt = (DataTable)this.dtCart;
 
-            // Row 0 is read without a count check, as in drawBar, so an empty table throws here.
+            // An empty table shows the no-data message, as in drawBar.
+            if (dt.Rows.Count == 0)
+            {
+                drawResult(true, "");
+                return;
+            }
             float fMaxNum = Convert.ToSingle(dt.Rows[0][1]);//Y轴所对应最大值
             foreach (DataRow dr in dt.Rows)
             {
@@ -1025,11 +1035,9 @@ namespace QUALEVIA
 
         private float sizeChange(int iFontSize)
         {
-            // Integer division: the result is truncated before it becomes a float, so sizes 9 to
-            // 17 give 1, 18 to 26 give 2, and sizes below 9 give 0. All legend spacing that
-            // multiplies by this value steps in whole multiples of the size-9 spacing, and
-            // collapses to zero for small fonts.
-            return iFontSize / 9;
+            // The font size relative to 9: legend spacing that multiplies by this value scales
+            // with the font, 1 at size 9.
+            return iFontSize / 9f;
         }
     }
 }

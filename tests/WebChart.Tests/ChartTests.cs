@@ -25,25 +25,25 @@ namespace WebChartTests
     public class ChartTests
     {
         static readonly string siteDir = Path.Combine(Path.GetTempPath(), "webchart-site-" + Guid.NewGuid().ToString("N"));
-        static readonly Host host = StartHost();
+        static readonly Host host = StartHost("/app", siteDir);
 
-        static Host StartHost()
+        static Host StartHost(string virtualPath, string dir)
         {
             string outDir = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(siteDir, "bin"));
-            File.Copy(Path.Combine(outDir, "site", "Default.aspx"), Path.Combine(siteDir, "Default.aspx"));
+            Directory.CreateDirectory(Path.Combine(dir, "bin"));
+            File.Copy(Path.Combine(outDir, "site", "Default.aspx"), Path.Combine(dir, "Default.aspx"));
             foreach (string dll in new[] { "WebChart.dll", "WebChart.Tests.dll" })
             {
-                File.Copy(Path.Combine(outDir, dll), Path.Combine(siteDir, "bin", dll));
+                File.Copy(Path.Combine(outDir, dll), Path.Combine(dir, "bin", dll));
             }
-            return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/app", siteDir);
+            return (Host)ApplicationHost.CreateApplicationHost(typeof(Host), virtualPath, dir);
         }
 
         // Requests the page and returns the chart it saved, checking the img tag that points at it.
         static Bitmap Chart(string mode, string rows, string size = "")
         {
             string html = host.Get("mode=" + mode + "&rows=" + rows + size);
-            Match m = Regex.Match(html, @"<img src=/app/WebChartImagesJPEG/(\d+\.jpg) border=0>");
+            Match m = Regex.Match(html, "<img src=\"/app/WebChartImagesJPEG/(\\w+\\.jpg)\" border=0>");
             Assert.True(m.Success, html);
             return new Bitmap(Path.Combine(siteDir, "WebChartImagesJPEG", m.Groups[1].Value));
         }
@@ -99,6 +99,33 @@ namespace WebChartTests
         }
 
         [Fact]
+        public void ImageUrlAtTheSiteRootStartsWithOneSlash()
+        {
+            string html = StartHost("/", siteDir + "-root").Get("mode=bar&rows=A:10");
+            Assert.Contains("<img src=\"/WebChartImagesJPEG/", html);
+        }
+
+        [Theory]
+        [InlineData("bar")]
+        [InlineData("line")]
+        public void EmptyTableDrawsTheNoDataMessage(string mode)
+        {
+            using (Bitmap b = Chart(mode, ""))
+            {
+                // The message stands in the title box from (130, 10).
+                bool dark = false;
+                for (int x = 130; x < 250; x++)
+                {
+                    for (int y = 10; y < 30; y++)
+                    {
+                        dark |= b.GetPixel(x, y).GetBrightness() < 0.3;
+                    }
+                }
+                Assert.True(dark);
+            }
+        }
+
+        [Fact]
         public void PieAfterAZeroRowStartsWhereThePreviousSliceEnded()
         {
             using (Bitmap b = Chart("pie", "A:10;Z:0;B:30;C:60"))
@@ -133,6 +160,11 @@ namespace WebChartTests
             using (Bitmap b = Chart("bar", "A:10", "&width=300px&height=200px"))
             {
                 Assert.Equal(new Size(300, 200), b.Size);
+            }
+            // A percentage can't size the image, so the default size stays.
+            using (Bitmap b = Chart("bar", "A:10", "&width=50%25&height=50%25"))
+            {
+                Assert.Equal(new Size(620, 400), b.Size);
             }
         }
 

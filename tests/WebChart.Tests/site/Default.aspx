@@ -2,13 +2,13 @@
 <%@ Register TagPrefix="qv" Namespace="QUALEVIA" Assembly="WebChart" %>
 <%@ Import Namespace="System.Data" %>
 <script runat="server">
-    // The test's rows come as ?rows=A:10;B:30, the mode as ?mode=bar|pie|line.
+    // The test's rows come as ?rows=A:10;B:30 (none for ?rows=), the mode as ?mode=bar|pie|line.
     void Page_Load(object sender, EventArgs e)
     {
         DataTable dt = new DataTable();
         dt.Columns.Add("name");
         dt.Columns.Add("value");
-        foreach (string row in Request["rows"].Split(';'))
+        foreach (string row in Request["rows"].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             dt.Rows.Add(row.Split(':'));
         }

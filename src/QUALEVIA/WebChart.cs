@@ -451,11 +451,9 @@ namespace QUALEVIA
             // control renders nothing at all.
             if (File.Exists(strPhisycalAPPpath+strImageUrl)==true)
             {
-                string myHtmlString="";
                 // The src value is quoted, so a path containing spaces stays whole. At the site
                 // root ApplicationPath is "/", and its trailing slash is dropped before the URL.
-                myHtmlString+="<img src=\""+Page.Request.ApplicationPath.TrimEnd('/') + strImageUrl+"\" border=0>";
-                output.Write(myHtmlString);
+                output.Write("<img src=\""+Page.Request.ApplicationPath.TrimEnd('/') + strImageUrl+"\" border=0>");
             }
         }
 
@@ -501,10 +499,6 @@ namespace QUALEVIA
                     case _chartMode.bar: drawBar();break;
                     case _chartMode.line: drawLine();break;
                 }
-                // A GUID after the second-resolution timestamp makes up the file name, so two
-                // charts saved in the same second never share a file.
-                string tmpNum = Guid.NewGuid().ToString("N");
-                    
                 //webpage path of the running application
                 string strPhisycalAPPpath = Page.Request.MapPath(Page.Request.ApplicationPath);
                     
@@ -514,7 +508,9 @@ namespace QUALEVIA
                 if (!d.Exists)
                     d.Create();
 
-                string strTemp = DateTime.Now.ToString("yyyyMMddHHmmss") + tmpNum + ".jpg";
+                // A GUID after the second-resolution timestamp makes up the file name, so two
+                // charts saved in the same second never share a file.
+                string strTemp = DateTime.Now.ToString("yyyyMMddHHmmss") + Guid.NewGuid().ToString("N") + ".jpg";
                 string imageFilePath = strPhisycalAPPpath + "/" + ImagePath + "/" +strTemp;
                 // The stored URL is relative to the application path. Render prefixes
                 // ApplicationPath and checks that the file exists before emitting the img tag.
@@ -565,7 +561,7 @@ namespace QUALEVIA
             Rectangle r = new Rectangle(CircleX, CircleY + 10, 2 * Radius, 2 * Radius);
 
             //先画白圆
-            g.DrawEllipse((new Pen(Color.White, 8)), r);
+            g.DrawEllipse(new Pen(Color.White, 8), r);
 
             //scale it
             g.ScaleTransform(Convert.ToSingle(iWidth)/620, Convert.ToSingle(iHeight) / 400);
@@ -573,10 +569,8 @@ namespace QUALEVIA
             //开启抗锯齿
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = TextRenderingHint.AntiAlias;
-            ArrayList Colors = new ArrayList();
-            Colors = getColor();
-            DataTable dt = new DataTable();
-            dt = (DataTable)this.dtCart;
+            ArrayList Colors = getColor();
+            DataTable dt = this.dtCart;
             float fSum =0;
             float startAngle = 0;
             float sweepAngle = 0;
@@ -615,7 +609,7 @@ namespace QUALEVIA
                 string strResult = null;
 
                 // The unit caption is drawn 18 px above the first legend row.
-                g.DrawString("单位：" + Unit, new Font("宋体", (int)AccountFontSize), Brushes.Black, new Point(iXACount, iAccountY-18));
+                g.DrawString("单位：" + Unit, new Font("宋体", AccountFontSize), Brushes.Black, new Point(iXACount, iAccountY-18));
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = dt.Rows[i];
@@ -658,7 +652,7 @@ namespace QUALEVIA
 
             // The sweep angle is converted back to a percentage: 360 degrees maps to 100, so
             // dividing by 3.6 gives it. For example, 90 degrees gives 25.
-            string strResult = ((double)(sweepAngle / 3.6)).ToString();
+            string strResult = (sweepAngle / 3.6).ToString();
             // The percentage is cut, not rounded, to one decimal place. 33.3333 becomes "33.3". A
             // whole number such as "25" has no dot and is left as is.
             if (strResult.IndexOf(".", 0) != -1)
@@ -732,10 +726,8 @@ namespace QUALEVIA
             g = Graphics.FromImage(image);
             g.Clear(BackColor);
 
-            ArrayList Colors = new ArrayList();
-            Colors = getColor();
-            DataTable dt = new DataTable();
-            dt = (DataTable)this.dtCart;
+            ArrayList Colors = getColor();
+            DataTable dt = this.dtCart;
 
             // An empty table shows the no-data message. The maximum value becomes the top of the
             // bar scale.
@@ -755,13 +747,13 @@ namespace QUALEVIA
 
             Point ptAccountRect = new Point(iWidth - AccountWidth - AccountRDistance, iAccountY + 5);
             Point ptAccountString = new Point(iWidth - AccountRDistance, iAccountY);
-            g.DrawString("单位：" + Unit, new Font("宋体", (int)AccountFontSize), Brushes.Black, new Point(iWidth - AccountWidth - AccountRDistance - 10, iAccountY - 18));
+            g.DrawString("单位：" + Unit, new Font("宋体", AccountFontSize), Brushes.Black, new Point(iWidth - AccountWidth - AccountRDistance - 10, iAccountY - 18));
             for(int i=0;i<dt.Rows.Count;i++)
             {
                 
                 g.DrawRectangle(Pens.Black, ptAccountRect.X, ptAccountRect.Y - 5, BlockWidth, BlockHeight);
                 g.FillRectangle(Colors[i] as SolidBrush, ptAccountRect.X, ptAccountRect.Y - 5, BlockWidth, BlockHeight);
-                g.DrawString(dt.Rows[i][0].ToString(), new Font("宋体", (int)AccountFontSize), Brushes.Black, ptAccountString);
+                g.DrawString(dt.Rows[i][0].ToString(), new Font("宋体", AccountFontSize), Brushes.Black, ptAccountString);
                 // Legend rows step by sizeChange * 15 px, 15 px at font size 9.
                 ptAccountRect.Y += (int)(sizeChange(AccountFontSize) * 15);
                 ptAccountString.Y += (int)(sizeChange(AccountFontSize) * 15);
@@ -780,7 +772,7 @@ namespace QUALEVIA
                 g.DrawRectangle(Pens.Black, i * (BarWidth + BarDistance) + BarDistance, iHeight-BarBorderWidth*2 - Convert.ToSingle(dt.Rows[i][1]) * fCellHeight, BarWidth, Convert.ToSingle(dt.Rows[i][1]) * fCellHeight);
                 g.FillRectangle(Colors[i] as SolidBrush, i * (BarWidth + BarDistance) + BarDistance, iHeight - BarBorderWidth * 2 - Convert.ToSingle(dt.Rows[i][1]) * fCellHeight, BarWidth, Convert.ToSingle(dt.Rows[i][1]) * fCellHeight);
                 // The value label sits sizeChange * 20 px above the top of its bar.
-                g.DrawString(Convert.ToSingle(dt.Rows[i][1]).ToString(), new Font("宋体", (int)AccountFontSize), Brushes.Black, i * (BarWidth + BarDistance) + BarDistance, iHeight - BarBorderWidth *2- Convert.ToSingle(dt.Rows[i][1]) * fCellHeight - sizeChange(AccountFontSize) * 20);
+                g.DrawString(Convert.ToSingle(dt.Rows[i][1]).ToString(), new Font("宋体", AccountFontSize), Brushes.Black, i * (BarWidth + BarDistance) + BarDistance, iHeight - BarBorderWidth *2- Convert.ToSingle(dt.Rows[i][1]) * fCellHeight - sizeChange(AccountFontSize) * 20);
             }
             Pen p = new Pen(Color.Black, 2);
             // The frame's width leaves room on the right for the legend column, which starts at
@@ -822,10 +814,8 @@ namespace QUALEVIA
             g = Graphics.FromImage(image);
             g.Clear(BackColor);
 
-            ArrayList Colors = new ArrayList();
-            Colors = getLineColor();
-            DataTable dt = new DataTable();
-            dt = (DataTable)this.dtCart;
+            ArrayList Colors = getLineColor();
+            DataTable dt = this.dtCart;
 
             // An empty table shows the no-data message, as in drawBar.
             if (dt.Rows.Count == 0)
@@ -851,7 +841,7 @@ namespace QUALEVIA
             }
             float fCellHeight = (iHeight - UnitY - AccountY) / (iUnitCount * fUnitNum);
 
-            Font drawFont = new Font("宋体", (int)AccountFontSize);
+            Font drawFont = new Font("宋体", AccountFontSize);
             StringFormat sfUnit = new StringFormat();
             sfUnit.Alignment = StringAlignment.Far;
             sfUnit.LineAlignment = StringAlignment.Center;

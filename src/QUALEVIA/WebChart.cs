@@ -51,7 +51,7 @@ namespace QUALEVIA
         private int iUnitY=40;
 
         private Color colorBackColor = Color.Snow;
-        private DataTable dtCart = new DataTable();
+        private DataTable dtChart = new DataTable();
 
         [Category("Appearance"),
         DefaultValue(""),
@@ -105,7 +105,7 @@ namespace QUALEVIA
         {
             set
             {
-                dtCart = value;
+                dtChart = value;
             }
         }
       
@@ -446,10 +446,10 @@ namespace QUALEVIA
       
         protected override void Render(HtmlTextWriter output)
         {
-            string strPhisycalAPPpath = Page.Request.MapPath(Page.Request.ApplicationPath);
+            string strPhysicalAppPath = Page.Request.MapPath(Page.Request.ApplicationPath);
             // The img tag is emitted only when DataBind saved a file this request. Otherwise the
             // control renders nothing at all.
-            if (File.Exists(strPhisycalAPPpath+strImageUrl)==true)
+            if (File.Exists(strPhysicalAppPath+strImageUrl)==true)
             {
                 // The src value is quoted, so a path containing spaces stays whole. At the site
                 // root ApplicationPath is "/", and its trailing slash is dropped before the URL.
@@ -500,21 +500,21 @@ namespace QUALEVIA
                     case _chartMode.line: drawLine();break;
                 }
                 //webpage path of the running application
-                string strPhisycalAPPpath = Page.Request.MapPath(Page.Request.ApplicationPath);
+                string strPhysicalAppPath = Page.Request.MapPath(Page.Request.ApplicationPath);
                     
                 // The image folder is created under the application root on first use. The process
                 // needs write permission there.
-                DirectoryInfo d= new DirectoryInfo(strPhisycalAPPpath + "/" + ImagePath);
+                DirectoryInfo d= new DirectoryInfo(strPhysicalAppPath + "/" + ImagePath);
                 if (!d.Exists)
                     d.Create();
 
                 // A GUID after the second-resolution timestamp makes up the file name, so two
                 // charts saved in the same second never share a file.
-                string strTemp = DateTime.Now.ToString("yyyyMMddHHmmss") + Guid.NewGuid().ToString("N") + ".jpg";
-                string imageFilePath = strPhisycalAPPpath + "/" + ImagePath + "/" +strTemp;
+                string strFileName = DateTime.Now.ToString("yyyyMMddHHmmss") + Guid.NewGuid().ToString("N") + ".jpg";
+                string imageFilePath = strPhysicalAppPath + "/" + ImagePath + "/" +strFileName;
                 // The stored URL is relative to the application path. Render prefixes
                 // ApplicationPath and checks that the file exists before emitting the img tag.
-                strImageUrl = "/"+ImagePath + "/" + strTemp;
+                strImageUrl = "/"+ImagePath + "/" + strFileName;
 
 
                 //create the file
@@ -570,7 +570,7 @@ namespace QUALEVIA
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = TextRenderingHint.AntiAlias;
             ArrayList Colors = getColor();
-            DataTable dt = this.dtCart;
+            DataTable dt = this.dtChart;
             float fSum =0;
             float startAngle = 0;
             float sweepAngle = 0;
@@ -620,7 +620,7 @@ namespace QUALEVIA
                         // Colors[i] indexes the fixed palette by row. More than its 64 entries
                         // throws ArgumentOutOfRangeException. The same index keeps the legend
                         // swatch matched to its slice.
-                        drawLine(new SolidBrush(Color.Black), i, Colors[i] as SolidBrush, dr[1].ToString() + "(" + dr[0].ToString() + ")：占" + strResult);
+                        drawAccount(new SolidBrush(Color.Black), i, Colors[i] as SolidBrush, dr[1].ToString() + "(" + dr[0].ToString() + ")：占" + strResult);
                         startAngle += sweepAngle;
                     }
                 }
@@ -671,7 +671,7 @@ namespace QUALEVIA
 
         }
 
-        private void drawLine(SolidBrush drawBrush, int rowsCount, SolidBrush colorsVote, string drawStr)
+        private void drawAccount(SolidBrush drawBrush, int rowIndex, SolidBrush blockBrush, string drawStr)
         {
             Font drawFont = new Font("Arial", AccountFontSize);
             // The text box width assumes about 15 px per character, so the legend text is not
@@ -686,9 +686,9 @@ namespace QUALEVIA
             y = AccountY;
             // Each legend row sits sizeChange(AccountFontSize) * 20 pixels below the previous one.
             // At font size 9 that is 20 px per row, so row 3 starts at AccountY + 60.
-            y += rowsCount * sizeChange(AccountFontSize) * 20;
+            y += rowIndex * sizeChange(AccountFontSize) * 20;
 
-            g.FillRectangle(colorsVote, x, y, BlockWidth, BlockHeight);
+            g.FillRectangle(blockBrush, x, y, BlockWidth, BlockHeight);
             RectangleF drawRect = new RectangleF(x + 20, y, drawStrWidth, drawStrHeight);
             g.DrawString(drawStr, drawFont, drawBrush, drawRect);
         }
@@ -727,7 +727,7 @@ namespace QUALEVIA
             g.Clear(BackColor);
 
             ArrayList Colors = getColor();
-            DataTable dt = this.dtCart;
+            DataTable dt = this.dtChart;
 
             // An empty table shows the no-data message. The maximum value becomes the top of the
             // bar scale.
@@ -815,7 +815,7 @@ namespace QUALEVIA
             g.Clear(BackColor);
 
             ArrayList Colors = getLineColor();
-            DataTable dt = this.dtCart;
+            DataTable dt = this.dtChart;
 
             // An empty table shows the no-data message, as in drawBar.
             if (dt.Rows.Count == 0)
